@@ -1,0 +1,16 @@
+namespace MIRALOR.Framework
+{
+    /// <summary>
+    /// Holds a year number only.
+    /// </summary>
+    public class Anio
+    {
+        public Anio()
+        {
+
+        }
+
+        public int NumeroAnio { get; set; }
+
+    }
+}
