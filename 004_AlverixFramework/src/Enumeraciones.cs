@@ -27,7 +27,10 @@ namespace Alverix.Framework
         /// </summary>
         Ayuda = 19,
         Respaldar = 20,
-        Restaurar = 21
+        Restaurar = 21,
+        CifradoCadena = 22,
+        DesCifradoCadena = 23,
+        FirmaCertificado = 24
     }
 
     public enum enumArchivoGenera
@@ -41,7 +44,8 @@ namespace Alverix.Framework
         Trace = 1,
         Debug = 2,
         Warning = 3,
-        Error = 4
+        Error = 4,
+        Seguridad = 5
     }
 
     public enum enumEmpresaFacturacion
@@ -160,6 +164,7 @@ namespace Alverix.Framework
     {
         Baja = 1,
         Media = 2,
-        Alta = 3
+        Alta = 3,
+        __Alta_Critica = 4
     }
 }

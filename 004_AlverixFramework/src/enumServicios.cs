@@ -111,5 +111,7 @@ namespace Alverix.Framework
         ModuloActividad= 100,
         Generica = 101,
         RestauraBD = 102,
+        EncriptacionSHA2 = 103,
+        FirmaCertificadoFI = 104,
     }
 }

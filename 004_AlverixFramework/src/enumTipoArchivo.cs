@@ -1,7 +1,7 @@
 namespace Alverix.Framework
 {
     /// <summary>
-    /// Each log kind has its own explicit number from 1 to 10, so adding one means taking 11.
+    /// Each log kind has its own explicit number, so adding one means taking the next free one.
     /// </summary>
     public enum enumTipoArchivo
     {
@@ -14,6 +14,8 @@ namespace Alverix.Framework
         LogTimbraSF=7,
         LogProcesaArchivo = 8,
         LogWCF = 9,
-        LogFramework = 10
+        LogFramework = 10,
+        Error = 11,
+        Evento = 12
     }
 }

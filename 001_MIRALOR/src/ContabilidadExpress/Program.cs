@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Security.Principal;
@@ -9,6 +10,7 @@ using ContabilidadExpress.Genericos;
 
 namespace ContabilidadExpress
 {
+    [LicenseProvider(typeof(ProveedorLicencias))]
     static class Program
     {
         /// <summary>
@@ -101,11 +103,11 @@ namespace ContabilidadExpress
             {
                 Utilerias.AgregaClave(VariablesGlobales.Aplicacion, "P77EJKt8A8JrRmj6BPEZ9EihfCGjTCS+OXy+/1z0bAk=", "i14dNKp/5ftm93mUjxO3dIf14SGWvjWJUfrnE51SscI=");
                 strTiempo = Utilerias.GeneraTiempo(0);
-                Utilerias.AgregaClave(VariablesGlobales.Aplicacion, "cuR0LmSfXK8EvFJo/dNEIfoqWFKFjB8RqhIRpxCiY58=", oEncriptacion.EncryptaCadena(Alverix.Seguridad.KeyPublic.NoDisponible, strTiempo));
+                Utilerias.AgregaClave(VariablesGlobales.Aplicacion, "cuR0LmSfXK8EvFJo/dNEIfoqWFKFjB8RqhIRpxCiY58=", oEncriptacion.EncryptaCadena(Alverix.Seguridad.KeyPublic.ParametrosConfiguracion, strTiempo));
                 // The second stored time is taken with 15 passed to GeneraTiempo, against 0 for
                 // the first.
                 strTiempo = Utilerias.GeneraTiempo(15);
-                Utilerias.AgregaClave(VariablesGlobales.Aplicacion, "Jrp6F8wtZZ/Zlcv/uNHdijZjLSgyUJ/dQukC262NE4M=", oEncriptacionLicencias.EncryptaCadena(Licencias.KeyPublic.NoDisponible, strTiempo));
+                Utilerias.AgregaClave(VariablesGlobales.Aplicacion, "Jrp6F8wtZZ/Zlcv/uNHdijZjLSgyUJ/dQukC262NE4M=", oEncriptacionLicencias.EncryptaCadena(Licencias.KeyPublic.ParametrosConfiguracion, strTiempo));
             }
         }
     }
