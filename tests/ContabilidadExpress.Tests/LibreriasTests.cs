@@ -55,6 +55,7 @@ namespace ContabilidadExpress.Tests
             Licencias.Utilerias.ActualizaClave(aplicacion, "Jrp6F8wtZZ/Zl=", "nuevo");
             Assert.Equal("nuevo", Licencias.Utilerias.LeeClave(aplicacion, "Jrp6F8wtZZ/Zl="));
             Assert.Null(Licencias.Utilerias.LeeClave(aplicacion, "nunca"));
+            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(@"Software\" + aplicacion);
         }
     }
 }
