@@ -16,6 +16,8 @@ namespace ContabilidadExpress.Tests
             Assert.Equal("AF", Utilerias.ObtieneTipoSolicitud("AF - Acto de Fiscalización"));
             Assert.Equal("2024-02-15", Utilerias.ObtieneCadenaFechaFormatoUSA("15/02/2024 00:00:00"));
             Assert.Equal("012", Utilerias.ObtieneCodigoBancoCadena("bbva bancomer"));
+            Assert.Equal("138", Utilerias.ObtieneCodigoBancoCadena("ABC CAPITAL"));
+            Assert.Equal("615", Utilerias.ObtieneCodigoBancoCadena("Merrill Lynch"));
             Assert.Equal(string.Empty, Utilerias.ObtieneCodigoBancoCadena(""));
             Assert.Equal("04", Utilerias.ObtieneCodigoMetodoPagoCadena("Tarjetas de crédito"));
             Assert.Equal(string.Empty, Utilerias.ObtieneCodigoMetodoPagoCadena(" "));
