@@ -137,7 +137,7 @@ namespace Alverix.Seguridad
 
                 }                
             }
-            if (msDecrypt == null) return string.Empty;
+            if (msDecrypt == null || !resultado) return string.Empty;
             return Encoding.UTF8.GetString(msDecrypt.ToArray());
         }
 
