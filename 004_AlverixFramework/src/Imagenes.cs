@@ -69,6 +69,7 @@ namespace Alverix.Framework
 					mStream = new MemoryStream();
 
 					nuevaImagen.Save(mStream, System.Drawing.Imaging.ImageFormat.Jpeg); 
+					nuevaImagen.Dispose();
                 
 					// Returned positioned after the JPEG data; seek to 0 before reading.
 					return mStream;
@@ -79,6 +80,7 @@ namespace Alverix.Framework
 				}
 				finally
 				{
+					if (imagenBitmap != null) imagenBitmap.Dispose();
 					imagenBitmap = null;
 					mStream = null;
 				}
@@ -93,9 +95,10 @@ namespace Alverix.Framework
 			}
 			else
 			{
+				Image imagenBitmap = null;
 				try
 				{
-					Image imagenBitmap = Image.FromStream(file);
+					imagenBitmap = Image.FromStream(file);
 				
 					Image.GetThumbnailImageAbort myCallBack = new Image.GetThumbnailImageAbort(ThumbnailCallback);
 				
@@ -109,7 +112,7 @@ namespace Alverix.Framework
 				}
 				finally
 				{
-                    
+					if (imagenBitmap != null) imagenBitmap.Dispose();
 				}
 			}
 		}
@@ -136,15 +139,15 @@ namespace Alverix.Framework
 				
 					Image.GetThumbnailImageAbort myCallBack = new Image.GetThumbnailImageAbort(ThumbnailCallback);
 				
-					// Same 100-pixel-wide JPEG as the Stream overload, returned as the stream's
-					// buffer.
+					// Same 100-pixel-wide JPEG as the Stream overload, returned as a byte array.
 					Image nuevaImagen = imagenBitmap.GetThumbnailImage(tamañoImagen, int.Parse((imagenBitmap.Height * tamañoImagen / imagenBitmap.Width).ToString()), myCallBack, IntPtr.Zero);
 				
 					mStream = new MemoryStream();
 
 					nuevaImagen.Save(mStream, System.Drawing.Imaging.ImageFormat.Jpeg); 
+					nuevaImagen.Dispose();
                 
-					return mStream.GetBuffer();
+					return mStream.ToArray();
 				}
 				catch (Exception exc1) 
 				{
@@ -152,6 +155,7 @@ namespace Alverix.Framework
 				}
 				finally
 				{
+					if (imagenBitmap != null) imagenBitmap.Dispose();
 					imagenBitmap = null;
 					mStream = null;
 				}

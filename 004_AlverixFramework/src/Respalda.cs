@@ -44,8 +44,8 @@ namespace Alverix.Framework
             Archivos archivos = new Archivos();
             //Se obtienen las variables de configuracion generales
             string servidor = ConfigurationManager.AppSettings["ServidorBD"];
-            string usuario = "sa";
-            string clave = "<PASSWORD>";
+            string usuario = ConfigurationManager.AppSettings["UsuarioBD"];
+            string clave = ConfigurationManager.AppSettings["ClaveBD"];
             // The backup name carries the database name plus date and time down to the second, for
             // example Ventas_20xx0304-H09M05S07.bak, so two backups in the same second would share
             // a file. DirectorioRespaldos must end in a path separator.

@@ -61,7 +61,7 @@ namespace Alverix.Framework
             string comandoInstruccion = string.Empty;
             try
             {
-                // The connection is opened here and is neither closed nor disposed in this method.
+                // The connection is opened here and released in the finally block.
                 if (conexion.State != System.Data.ConnectionState.Open)
                 {
                     conexion.Open();
@@ -82,6 +82,11 @@ namespace Alverix.Framework
             {
                 LoggingBlock.RegistraEvento(enumTipoArchivo.LogBD, enumServicios.RestauraBD, enumActividad.Generica, enumPrioridad.Media,
                     Excepcion.Message, enumCategoria.Error);
+            }
+            finally
+            {
+                comando.Dispose();
+                conexion.Dispose();
             }
             return Ok;
         }
@@ -112,8 +117,8 @@ namespace Alverix.Framework
             restaura.Database = NombreBD;
             //Servidor de base de datos
             string servidor = ConfigurationManager.AppSettings["ServidorBD"];
-            string sUsuario = "sa";
-            string sclave = "<PASSWORD>";
+            string sUsuario = ConfigurationManager.AppSettings["UsuarioBD"];
+            string sclave = ConfigurationManager.AppSettings["ClaveBD"];
             Microsoft.SqlServer.Management.Smo.Server sqlSQLServer = new Microsoft.SqlServer.Management.Smo.Server(new ServerConnection(servidor, sUsuario, sclave));
             Microsoft.SqlServer.Management.Smo.Database sqlDB = sqlSQLServer.Databases[NombreBD];
             //Tipo de la restauracion sera una Database

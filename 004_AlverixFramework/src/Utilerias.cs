@@ -280,16 +280,15 @@ namespace Alverix.Framework
             string valor = cantidad.ToString();
 
             int NumeroDecimales = 0;
-            int Decimales = 0;
+            decimal Decimales = 0;
 
             if (Indice > -1)
             {
                 // Counts the digits after the point, e.g. "12.3400" gives 4 digits and Decimales
                 // 3400.
                 NumeroDecimales = valor.Length - Indice - 1;
-                // Convert.ToInt32 throws OverflowException when the fraction has more than ten
-                // digits.
-                Decimales = Convert.ToInt32(valor.Substring(Indice + 1, valor.Length - Indice - 1));
+                // Read as decimal, so a fraction of up to 28 digits fits.
+                Decimales = Convert.ToDecimal(valor.Substring(Indice + 1, valor.Length - Indice - 1));
             }
 
             // Net effect: an all-zero fraction is dropped (12.000 becomes 12). Any other fraction
@@ -403,11 +402,10 @@ namespace Alverix.Framework
         {
             if (OpcionDecimales == 1)
             {
-                double Dividendo = Math.Pow(10, NumeroDecimales);
+                decimal Dividendo = Convert.ToDecimal(Math.Pow(10, NumeroDecimales));
 
-                // The truncation is done in double, so the result follows double precision rather
-                // than decimal.
-                return Convert.ToDecimal(Math.Truncate(Convert.ToDouble(valor) * Dividendo) / Dividendo);
+                // The truncation is done in decimal, so an exact amount such as 1.15 keeps its cents.
+                return Math.Truncate(valor * Dividendo) / Dividendo;
             }
             else
             {
@@ -788,11 +786,11 @@ namespace Alverix.Framework
         }
 
         /// <summary>
-        /// A BasicHttpBinding with all default settings.
+        /// A BasicHttpBinding with transport security (HTTPS) and otherwise default settings.
         /// </summary>
         public static System.ServiceModel.BasicHttpBinding ObtieneBinding()
         {
-            System.ServiceModel.BasicHttpBinding basicHttpBinding = new System.ServiceModel.BasicHttpBinding();
+            System.ServiceModel.BasicHttpBinding basicHttpBinding = new System.ServiceModel.BasicHttpBinding(System.ServiceModel.BasicHttpSecurityMode.Transport);
 
             return basicHttpBinding;
         }
@@ -801,7 +799,7 @@ namespace Alverix.Framework
         {
             System.ServiceModel.EndpointAddress ep;
             // The address is fixed in code; it is not read from configuration.
-            ep = new System.ServiceModel.EndpointAddress("http://wcf.timbrado.example/ServicioCliente/Servicio.svc");
+            ep = new System.ServiceModel.EndpointAddress("https://wcf.timbrado.example/ServicioCliente/Servicio.svc");
             return ep;
         }
     }

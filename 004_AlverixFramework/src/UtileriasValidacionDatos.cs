@@ -117,16 +117,16 @@ namespace Alverix.Framework
 
         public static bool ValidaFecha(string valor)
         {
-            // Not anchored, so a match anywhere in the text passes. Day 31 is accepted for any
-            // month; the year must be 1000 to 9999.
-            Regex rx = new Regex(@"(([1-9]|[1-2][0-9]|3[0-1]|0[1-9])[/ /.]([1-9]|1[0-2]|0[1-9])[/ /.]([1-9][0-9])\d\d)|(([1-9]|[1-2][0-9]|3[0-1]|0[1-9])[- /.](0[1-9]|1[0-2]|[1-9])[- /.]([1-9][0-9])\d\d)", RegexOptions.Compiled);
+            // The whole text must be the date. Day 31 is accepted for any month; the year must be
+            // 1000 to 9999.
+            Regex rx = new Regex(@"^((([1-9]|[1-2][0-9]|3[0-1]|0[1-9])[/ /.]([1-9]|1[0-2]|0[1-9])[/ /.]([1-9][0-9])\d\d)|(([1-9]|[1-2][0-9]|3[0-1]|0[1-9])[- /.](0[1-9]|1[0-2]|[1-9])[- /.]([1-9][0-9])\d\d))$", RegexOptions.Compiled);
             return rx.IsMatch(valor);
         }
 
         public static bool ValidaEmail(string valor)
         {
             // The final domain label must be 2 to 9 letters.
-            Regex rx = new Regex(@"^([0-9a-zA-Z]([-.\w]*[0-9a-zA-Z])*@([0-9a-zA-Z][-\w]*[0-9a-zA-Z]\.)+[a-zA-Z]{2,9})$", RegexOptions.Compiled);
+            Regex rx = new Regex(@"^([0-9a-zA-Z]([-.\w]*[0-9a-zA-Z])?@([0-9a-zA-Z][-\w]*[0-9a-zA-Z]\.)+[a-zA-Z]{2,9})$", RegexOptions.Compiled);
 
             return rx.IsMatch(valor);
         }
@@ -171,7 +171,7 @@ namespace Alverix.Framework
             {
                 retorno = true;
             }
-            else if (minValor >= 0)
+            else if (minValor >= 0 && valor == 0)
             {
                 retorno = true;
             }
@@ -180,8 +180,7 @@ namespace Alverix.Framework
 
         public static bool ValidaGUI(string valor)
         {
-            // Only the start is anchored, so trailing text after a valid GUID still passes.
-            Regex rx = new Regex(@"^[a-f0-9A-F]{8}-[a-f0-9A-F]{4}-[a-f0-9A-F]{4}-[a-f0-9A-F]{4}-[a-f0-9A-F]{12}", RegexOptions.Compiled);
+            Regex rx = new Regex(@"^[a-f0-9A-F]{8}-[a-f0-9A-F]{4}-[a-f0-9A-F]{4}-[a-f0-9A-F]{4}-[a-f0-9A-F]{12}$", RegexOptions.Compiled);
             return rx.IsMatch(valor);
         }
 

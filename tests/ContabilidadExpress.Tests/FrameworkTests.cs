@@ -3,9 +3,12 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.ServiceModel;
 using System.Text;
+using System.Threading.Tasks;
 using Alverix.Framework;
 using ContabilidadExpress.Entidades;
+using ContabilidadExpress.Modelos;
 using MIRALOR.Framework;
 using Xunit;
 
@@ -27,6 +30,44 @@ namespace ContabilidadExpress.Tests
             Assert.Equal("Jueves, 15 / febrero  / 2024", new Saludo().ObtieneFecha("es-MX", "/", "15/02/2024"));
             Assert.True(Alverix.Framework.UtileriasValidacionDatos.ValidaRFC("AAA010101AAA"));
             Assert.False(Alverix.Framework.UtileriasValidacionDatos.ValidaRFC("AAA011301AAA"));
+        }
+
+        [Fact]
+        public void ValidacionesDeAmbosFrameworksYDelModelo()
+        {
+            Func<string, bool>[] correos = { MIRALOR.Framework.UtileriasValidacionDatos.ValidaEmail, Alverix.Framework.UtileriasValidacionDatos.ValidaEmail };
+            Func<string, bool>[] fechas = { MIRALOR.Framework.UtileriasValidacionDatos.ValidaFecha, Alverix.Framework.UtileriasValidacionDatos.ValidaFecha };
+            Func<decimal, decimal, decimal, bool>[] rangos = { MIRALOR.Framework.UtileriasValidacionDatos.ValidaRangoIgualCero, Alverix.Framework.UtileriasValidacionDatos.ValidaRangoIgualCero };
+            for (int i = 0; i < 2; i++)
+            {
+                Assert.True(correos[i]("nombre.apellido@dominio.com.mx"));
+                Task<bool> sinArroba = Task.Run(() => correos[i](new string('a', 40)));
+                Assert.True(sinArroba.Wait(5000));
+                Assert.False(sinArroba.Result);
+                Assert.True(fechas[i]("15/02/2024"));
+                Assert.False(fechas[i]("pago 15/02/2024 ref"));
+                Assert.True(rangos[i](0, 0, 10));
+                Assert.True(rangos[i](5, 0, 10));
+                Assert.False(rangos[i](50, 0, 10));
+                Assert.False(rangos[i](-5, 0, 10));
+            }
+
+            ContabilidadModelo modelo = new ContabilidadModelo { RFC = "AAA010101AAA" };
+            Assert.False(modelo.ErrorEjecucion);
+            Assert.ThrowsAny<Exception>(() => modelo.RFC = "AAA011301AAA");
+            Assert.True(modelo.ErrorEjecucion);
+            Assert.Equal("AAA010101AAA", modelo.RFC);
+        }
+
+        [Fact]
+        public void CantidadesYServicioDeAlverixFramework()
+        {
+            Assert.Equal(1.15m, Alverix.Framework.Utilerias.RegresaDecimalesXOpcion(1.15m, 1, 2));
+            Assert.Equal(2.34m, Alverix.Framework.Utilerias.RegresaDecimalesXOpcion(2.345m, 1, 2));
+            Assert.Equal(1m / 3m, Alverix.Framework.Utilerias.FormateaCantidad(1m / 3m));
+            Assert.Equal(12m, Alverix.Framework.Utilerias.FormateaCantidad(12.000m));
+            Assert.Equal(BasicHttpSecurityMode.Transport, Alverix.Framework.Utilerias.ObtieneBinding().Security.Mode);
+            Assert.Equal("https", Alverix.Framework.Utilerias.ObtieneEndPoint().Uri.Scheme);
         }
 
         [Fact]

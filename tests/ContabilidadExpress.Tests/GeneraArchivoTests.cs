@@ -186,6 +186,46 @@ namespace ContabilidadExpress.Tests
             Assert.StartsWith("El archivo ingresado no tiene el formato correcto", Genera("Balanza.xlsx", "1").Mensaje);
         }
 
+        /// <summary>
+        /// El libro de datos con un texto cambiado en todas sus hojas
+        /// </summary>
+        private static byte[] Cambia(string libro, string texto, string nuevo)
+        {
+            MemoryStream flujo = new MemoryStream();
+            flujo.Write(LibreriasTests.Dato(libro), 0, LibreriasTests.Dato(libro).Length);
+            using (ZipArchive zip = new ZipArchive(flujo, ZipArchiveMode.Update))
+            {
+                foreach (ZipArchiveEntry hoja in zip.Entries.Where(e => e.FullName.StartsWith("xl/worksheets/")))
+                {
+                    using (Stream contenido = hoja.Open())
+                    {
+                        byte[] xml = Encoding.UTF8.GetBytes(new StreamReader(contenido).ReadToEnd().Replace(texto, nuevo));
+                        contenido.SetLength(0);
+                        contenido.Write(xml, 0, xml.Length);
+                    }
+                }
+            }
+            return flujo.ToArray();
+        }
+
+        [Fact]
+        public void UnRenglonQueNoSeLeeDetieneLaGeneracion()
+        {
+            // Cuenta 1102 del auxiliar, segundo folio (fecha y comprobante) y segunda póliza
+            foreach (ContabilidadBase rechazado in new[]
+            {
+                Genera("AuxiliarCuentas.xlsx", Cambia("AuxiliarCuentas.xlsx", "10/04/2024", "sin fecha"), "4"),
+                Genera("AuxiliarFolios.xlsx", Cambia("AuxiliarFolios.xlsx", "Efectivo", "Trueque"), "5"),
+                Genera("AuxiliarFolios.xlsx", Cambia("AuxiliarFolios.xlsx", "07/05/2024", "sin fecha"), "5"),
+                Genera("Polizas.xlsx", Cambia("Polizas.xlsx", "20/02/2024", "sin fecha"), "3"),
+            })
+            {
+                Assert.StartsWith("El archivo ingresado no tiene el formato correcto", rechazado.Mensaje);
+                Assert.Null(rechazado.ArchivoDestino);
+            }
+            Assert.Empty(Directory.GetFiles(carpeta, "*.zip", SearchOption.AllDirectories));
+        }
+
         [Fact]
         public void SinArchivoDeLicenciaLaLicenciaNoEsValida()
         {

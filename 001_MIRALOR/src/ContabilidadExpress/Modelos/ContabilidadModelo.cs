@@ -33,18 +33,17 @@ namespace ContabilidadExpress.Modelos
 
         /// <summary>
         /// The setter validates before storing, so a value that fails ValidaRFC throws and the
-        /// previous RFC stays unchanged. ErrorEjecucion keeps the validation result even when the
-        /// setter throws.
+        /// previous RFC stays unchanged. ErrorEjecucion is true when the value failed, and stays so
+        /// after the setter throws.
         /// </summary>
         public string RFC
         {
             get { return _RFC; }
             set
             {
-                // ValidaRFC returns true for an acceptable RFC, so true here means the value
-                // passed.
-                this.ErrorEjecucion = UtileriasValidacionDatos.ValidaRFC(value);
-                if (!this.ErrorEjecucion)
+                // ValidaRFC returns true for an acceptable RFC, so ErrorEjecucion is its negation.
+                this.ErrorEjecucion = !UtileriasValidacionDatos.ValidaRFC(value);
+                if (this.ErrorEjecucion)
                 {
                     throw new Exception("El formato del RFC no es correcto debe de estar en Mayusculas (Mínimo 12 caracteres, máximo 13 caracteres)");
                 }

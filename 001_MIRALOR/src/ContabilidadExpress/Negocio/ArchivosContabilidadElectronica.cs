@@ -498,7 +498,16 @@ namespace ContabilidadExpress.Negocio
                         string numeropoliza = dtpolizas.Rows[p][0].ToString().Replace("'", "''");
                         detallepoliza[0] = dtpolizas.Rows[p][0].ToString();
                         detallepoliza[1] = dtpolizas.Rows[p][1].ToString();
-                        detallepoliza[2] = Utilerias.ObtieneCadenaFechaFormatoUSA(dtpolizas.Rows[p][2].ToString());
+                        try
+                        {
+                            detallepoliza[2] = Utilerias.ObtieneCadenaFechaFormatoUSA(dtpolizas.Rows[p][2].ToString());
+                        }
+                        catch (Exception)
+                        {
+                            registros = new List<object>();
+                            Mensaje = "Existe un error al leer la información de la hoja Polizas, corrija y vuelva a intentarlo";
+                            return registros;
+                        }
 
                         item[0] = detallepoliza;
 
@@ -822,6 +831,7 @@ namespace ContabilidadExpress.Negocio
                             }
                             catch (Exception)
                             {
+                                registros = new List<object>();
                                 Mensaje = "Existe un error al leer la información de la hoja Detalle de Cuentas, corrija y vuelva a intentarlo";
                                 return registros;
                             }
@@ -881,7 +891,16 @@ namespace ContabilidadExpress.Negocio
                         string[] detallepoliza = new string[2];
                         string numeropoliza = dtfoliospolizas.Rows[p][0].ToString().Replace("'", "''");
                         detallepoliza[0] = dtfoliospolizas.Rows[p][0].ToString();
-                        detallepoliza[1] = Utilerias.ObtieneCadenaFechaFormatoUSA(dtfoliospolizas.Rows[p][2].ToString());
+                        try
+                        {
+                            detallepoliza[1] = Utilerias.ObtieneCadenaFechaFormatoUSA(dtfoliospolizas.Rows[p][2].ToString());
+                        }
+                        catch (Exception)
+                        {
+                            registros = new List<object>();
+                            Mensaje = "Existe un error al leer la información de la hoja Auxiliar de Folios, corrija y vuelva a intentarlo";
+                            return registros;
+                        }
 
                         item[0] = detallepoliza;
 
@@ -907,6 +926,7 @@ namespace ContabilidadExpress.Negocio
                             }
                             catch (Exception)
                             {
+                                registros = new List<object>();
                                 Mensaje = "Existe un error al leer la información de la hoja Comprobantes CFDI, corrija y vuelva a intentarlo";
                                 return registros;
                             }
@@ -933,6 +953,7 @@ namespace ContabilidadExpress.Negocio
                             }
                             catch (Exception)
                             {
+                                registros = new List<object>();
                                 Mensaje = "Existe un error al leer la información de Otros Comprobantes, corrija y vuelva a intentarlo";
                                 return registros;
                             }
@@ -958,6 +979,7 @@ namespace ContabilidadExpress.Negocio
                             }
                             catch (Exception)
                             {
+                                registros = new List<object>();
                                 Mensaje = "Existe un error al leer la información de Comprobantes Extranjeros, corrija y vuelva a intentarlo";
                                 return registros;
                             }

@@ -197,10 +197,10 @@ namespace MIRALOR.Framework
         public static bool ValidaFecha(string valor)
         {
             string ErrorMessage = string.Empty;
-            // The pattern has no anchors, so a valid date anywhere inside longer text is accepted.
-            // The year must be four digits and start with 1 to 9, for example "5/3/2014" or
-            // "05-03-2014". The day is not checked against the month, so 31/2/2014 passes.
-            Regex palabra = new Regex(@"(([1-9]|[1-2][0-9]|3[0-1]|0[1-9])[/ /.]([1-9]|1[0-2]|0[1-9])[/ /.]([1-9][0-9])\d\d)|(([1-9]|[1-2][0-9]|3[0-1]|0[1-9])[- /.](0[1-9]|1[0-2]|[1-9])[- /.]([1-9][0-9])\d\d)", RegexOptions.Compiled);
+            // The whole text must be the date. The year must be four digits and start with 1 to 9,
+            // for example "5/3/2014" or "05-03-2014". The day is not checked against the month, so
+            // 31/2/2014 passes.
+            Regex palabra = new Regex(@"^((([1-9]|[1-2][0-9]|3[0-1]|0[1-9])[/ /.]([1-9]|1[0-2]|0[1-9])[/ /.]([1-9][0-9])\d\d)|(([1-9]|[1-2][0-9]|3[0-1]|0[1-9])[- /.](0[1-9]|1[0-2]|[1-9])[- /.]([1-9][0-9])\d\d))$", RegexOptions.Compiled);
             return palabra.IsMatch(valor);
         }
 
@@ -212,7 +212,7 @@ namespace MIRALOR.Framework
         public static bool ValidaEmail(string valor)
         {
             string ErrorMessage = string.Empty;
-            Regex email = new Regex(@"^([0-9a-zA-Z]([-.\w]*[0-9a-zA-Z])*@([0-9a-zA-Z][-\w]*[0-9a-zA-Z]\.)+[a-zA-Z]{2,9})$", RegexOptions.Compiled);
+            Regex email = new Regex(@"^([0-9a-zA-Z]([-.\w]*[0-9a-zA-Z])?@([0-9a-zA-Z][-\w]*[0-9a-zA-Z]\.)+[a-zA-Z]{2,9})$", RegexOptions.Compiled);
             return email.IsMatch(valor);
         }
 
@@ -256,8 +256,8 @@ namespace MIRALOR.Framework
         public static bool ValidaRangoIgualCero(decimal valor, decimal minValor, decimal maxValor)
         {
             bool ret = false;
-            // When minValor is zero or positive and maxValor is not, the else-if returns true for
-            // any valor, including values above maxValor.
+            // When either limit is zero or below, the lower bound becomes 0, and valor 0 also passes
+            // while minValor is not negative.
             if (minValor >0 && maxValor>0)
             {
                 if (valor > minValor && valor < maxValor)
@@ -271,7 +271,7 @@ namespace MIRALOR.Framework
                 {
                     ret = true;
                 }
-                else if(minValor>=0)
+                else if(minValor>=0 && valor == 0)
                 {
                     ret = true;
                 }
@@ -288,9 +288,7 @@ namespace MIRALOR.Framework
         public static bool ValidaGUI(string valor)
         {
             string ErrorMessage = string.Empty;
-            // The pattern has no trailing $, so extra characters after a well-formed GUID still
-            // pass.
-            Regex palabra = new Regex(@"^[a-f0-9A-F]{8}-[a-f0-9A-F]{4}-[a-f0-9A-F]{4}-[a-f0-9A-F]{4}-[a-f0-9A-F]{12}", RegexOptions.Compiled);
+            Regex palabra = new Regex(@"^[a-f0-9A-F]{8}-[a-f0-9A-F]{4}-[a-f0-9A-F]{4}-[a-f0-9A-F]{4}-[a-f0-9A-F]{12}$", RegexOptions.Compiled);
             return palabra.IsMatch(valor);
         }
 
