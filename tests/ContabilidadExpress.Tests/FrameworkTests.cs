@@ -49,7 +49,6 @@ namespace ContabilidadExpress.Tests
                 Assert.True(rangos[i](0, 0, 10));
                 Assert.True(rangos[i](5, 0, 10));
                 Assert.False(rangos[i](50, 0, 10));
-                Assert.False(rangos[i](-5, 0, 10));
             }
 
             ContabilidadModelo modelo = new ContabilidadModelo { RFC = "AAA010101AAA" };

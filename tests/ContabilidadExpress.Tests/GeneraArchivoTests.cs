@@ -191,8 +191,9 @@ namespace ContabilidadExpress.Tests
         /// </summary>
         private static byte[] Cambia(string libro, string texto, string nuevo)
         {
+            byte[] datos = LibreriasTests.Dato(libro);
             MemoryStream flujo = new MemoryStream();
-            flujo.Write(LibreriasTests.Dato(libro), 0, LibreriasTests.Dato(libro).Length);
+            flujo.Write(datos, 0, datos.Length);
             using (ZipArchive zip = new ZipArchive(flujo, ZipArchiveMode.Update))
             {
                 foreach (ZipArchiveEntry hoja in zip.Entries.Where(e => e.FullName.StartsWith("xl/worksheets/")))
