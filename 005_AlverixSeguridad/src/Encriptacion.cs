@@ -163,7 +163,7 @@ namespace Alverix.Seguridad
 
             string result = string.Empty;
 
-            System.Security.Cryptography.SHA256 sha256 = new SHA256Managed();
+            SHA256 sha256 = new SHA256Managed();
 
             resultado = false;
 
@@ -202,7 +202,7 @@ namespace Alverix.Seguridad
 
                 string sello = Convert.ToBase64String(signer.GenerateSignature());
                 resultado = true;
-                return sello.ToString();
+                return sello;
             }
             catch (Exception ex)
             {
