@@ -24,25 +24,25 @@ namespace Alverix.Framework
             switch (intDiaFecha)
             {
                 case 0:
-                    diaFecha = cultureInfo.DateTimeFormat.DayNames[0].ToString() + ", ";
+                    diaFecha = cultureInfo.DateTimeFormat.DayNames[0] + ", ";
                     break;
                 case 1:
-                    diaFecha = cultureInfo.DateTimeFormat.DayNames[1].ToString() + ", ";
+                    diaFecha = cultureInfo.DateTimeFormat.DayNames[1] + ", ";
                     break;
                 case 2:
-                    diaFecha = cultureInfo.DateTimeFormat.DayNames[2].ToString() + ", ";
+                    diaFecha = cultureInfo.DateTimeFormat.DayNames[2] + ", ";
                     break;
                 case 3:
-                    diaFecha = cultureInfo.DateTimeFormat.DayNames[3].ToString() + ", ";
+                    diaFecha = cultureInfo.DateTimeFormat.DayNames[3] + ", ";
                     break;
                 case 4:
-                    diaFecha = cultureInfo.DateTimeFormat.DayNames[4].ToString() + ", ";
+                    diaFecha = cultureInfo.DateTimeFormat.DayNames[4] + ", ";
                     break;
                 case 5:
-                    diaFecha = cultureInfo.DateTimeFormat.DayNames[5].ToString() + ", ";
+                    diaFecha = cultureInfo.DateTimeFormat.DayNames[5] + ", ";
                     break;
                 case 6:
-                    diaFecha = cultureInfo.DateTimeFormat.DayNames[6].ToString() + ", ";
+                    diaFecha = cultureInfo.DateTimeFormat.DayNames[6] + ", ";
                     break;
             }
 
@@ -124,23 +124,23 @@ namespace Alverix.Framework
             string idioma = ConfigurationManager.AppSettings["idioma"].ToString();
             if (!string.IsNullOrEmpty(idioma))
             {
-                CultureInfo cultueInfo;
+                CultureInfo cultureInfo;
                 try
                 {
-                    cultueInfo = new CultureInfo(idioma);
+                    cultureInfo = new CultureInfo(idioma);
                 }
                 catch (Exception)
                 {
                     // The fallback reads the key "Idioma" with a capital I, which AppSettings
                     // treats as the same key, so an invalid culture name throws again here.
-                    cultueInfo = new CultureInfo(ConfigurationManager.AppSettings["Idioma"].ToString());
+                    cultureInfo = new CultureInfo(ConfigurationManager.AppSettings["Idioma"].ToString());
                 }
                 int diaFecha = Convert.ToInt32(DateTime.Now.DayOfWeek);
-                int mesFecha = Convert.ToInt32(DateTime.Now.Month);
+                int mesFecha = DateTime.Now.Month;
 
                 // The result looks like "Sábado, 4 / Marzo  / 20xx Buenos días ", with a double
                 // space before the year separator because MesFecha already ends in a space.
-                saludo = DiaFecha(diaFecha, cultueInfo) + DateTime.Now.Day + " " + separador + MesFecha(mesFecha, cultueInfo) +
+                saludo = DiaFecha(diaFecha, cultureInfo) + DateTime.Now.Day + " " + separador + MesFecha(mesFecha, cultureInfo) +
                  " " + separador + " " + DateTime.Now.Year.ToString();
                 //añade mensaje para saludo de fecha
                 saludo = saludo + " " + saludoHora + " ";
@@ -170,14 +170,14 @@ namespace Alverix.Framework
             }
             if (!string.IsNullOrEmpty(idioma))
             {
-                CultureInfo cultueInfo;
+                CultureInfo cultureInfo;
                 try
                 {
-                    cultueInfo = new CultureInfo(idioma);
+                    cultureInfo = new CultureInfo(idioma);
                 }
                 catch (Exception)
                 {
-                    cultueInfo = new CultureInfo(ConfigurationManager.AppSettings["Idioma"].ToString());
+                    cultureInfo = new CultureInfo(ConfigurationManager.AppSettings["Idioma"].ToString());
                 }
                 // A null fechaOperacion throws here; an empty string uses today's date.
                 if (fechaOperacion.ToString() != "")
@@ -186,21 +186,21 @@ namespace Alverix.Framework
                     // The date must be given as day/month/year with numbers, for example
                     // "04/03/20xx"; missing parts or a non-existent date throw and are not caught.
                     fecha = fechaOperacion.Split('/');
-                    diaFecha = Convert.ToInt32(fecha[0].ToString());
-                    mesFecha = Convert.ToInt32(fecha[1].ToString());
-                    año = Convert.ToInt32(fecha[2].ToString());
+                    diaFecha = Convert.ToInt32(fecha[0]);
+                    mesFecha = Convert.ToInt32(fecha[1]);
+                    año = Convert.ToInt32(fecha[2]);
 
                     DateTime fechaDada = new DateTime(año, mesFecha, diaFecha);
                     // The weekday is taken from the parsed date, not from today, so a past date
                     // gets the correct day name.
-                    saludo = DiaFecha(Convert.ToInt32(fechaDada.DayOfWeek), cultueInfo) + diaFecha + " " + separador + MesFecha(mesFecha, cultueInfo) +
+                    saludo = DiaFecha(Convert.ToInt32(fechaDada.DayOfWeek), cultureInfo) + diaFecha + " " + separador + MesFecha(mesFecha, cultureInfo) +
                         " " + separador + " " + año.ToString();
                 }
                 else
                 {
                     diaFecha = Convert.ToInt32(DateTime.Now.DayOfWeek);
-                    mesFecha = Convert.ToInt32(DateTime.Now.Month);
-                    saludo = DiaFecha(diaFecha, cultueInfo) + DateTime.Now.Day + " " + separador + MesFecha(mesFecha, cultueInfo) +
+                    mesFecha = DateTime.Now.Month;
+                    saludo = DiaFecha(diaFecha, cultureInfo) + DateTime.Now.Day + " " + separador + MesFecha(mesFecha, cultureInfo) +
                             " " + separador + " " + DateTime.Now.Year.ToString();
                 }
             }
