@@ -64,7 +64,7 @@ namespace Alverix.Framework
 				
 					// Height scales with integer division: a 400x300 picture gives 300*100/400 =
 					// 75, and fractions are dropped.
-					Image nuevaImagen = imagenBitmap.GetThumbnailImage(tamañoImagen, int.Parse((imagenBitmap.Height * tamañoImagen / imagenBitmap.Width).ToString()), myCallBack, IntPtr.Zero);
+					Image nuevaImagen = imagenBitmap.GetThumbnailImage(tamañoImagen, imagenBitmap.Height * tamañoImagen / imagenBitmap.Width, myCallBack, IntPtr.Zero);
 				
 					mStream = new MemoryStream();
 
@@ -140,7 +140,7 @@ namespace Alverix.Framework
 					Image.GetThumbnailImageAbort myCallBack = new Image.GetThumbnailImageAbort(ThumbnailCallback);
 				
 					// Same 100-pixel-wide JPEG as the Stream overload, returned as a byte array.
-					Image nuevaImagen = imagenBitmap.GetThumbnailImage(tamañoImagen, int.Parse((imagenBitmap.Height * tamañoImagen / imagenBitmap.Width).ToString()), myCallBack, IntPtr.Zero);
+					Image nuevaImagen = imagenBitmap.GetThumbnailImage(tamañoImagen, imagenBitmap.Height * tamañoImagen / imagenBitmap.Width, myCallBack, IntPtr.Zero);
 				
 					mStream = new MemoryStream();
 
@@ -172,9 +172,7 @@ namespace Alverix.Framework
 			try
 			{
 				// Wraps datos without copying, as a fixed-size stream; null datos throws.
-				MemoryStream mStream = new MemoryStream(datos);
-
-				return mStream;
+				return new MemoryStream(datos);
 			}
 			catch (Exception exc1) 
 			{

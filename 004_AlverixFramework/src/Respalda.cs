@@ -67,11 +67,9 @@ namespace Alverix.Framework
             respaldo.Database = NombreBD;
 
             //Fecha de expiracion
-            DateTime res = DateTime.Now;
             // The expiration is set about ten years ahead (3560 days), which keeps the set from
             // being overwritten before then by media checks that honour expiration.
-            res = res.AddDays(3560);
-            respaldo.ExpirationDate = res;
+            respaldo.ExpirationDate = DateTime.Now.AddDays(3560);
 
             //Se trunca el log sin guardar los registros.
             respaldo.LogTruncation = BackupTruncateLogType.TruncateOnly;
@@ -117,7 +115,7 @@ namespace Alverix.Framework
         void respaldo_PercentComplete(object sender, PercentCompleteEventArgs e)
         {
             // The bar's Maximum must allow 100, or setting Value throws.
-            Progreso.Value = Convert.ToInt32(e.Percent.ToString());
+            Progreso.Value = e.Percent;
         }
     }
 }

@@ -128,7 +128,6 @@ namespace Alverix.Framework
             string archivoMDF = ArchivosBD + NombreBD + ".mdf";
             string archivoLDF = ArchivosBD + NombreBD + ".ldf";
             Microsoft.SqlServer.Management.Smo.Database destinoBD = sqlSQLServer.Databases[NombreBD];
-            RelocateFile prefijoMDF = new RelocateFile(NombreBD, archivoMDF);
             // RelocateFile takes logical file names; the restore works only if the backup's
             // logical names are NombreBD and NombreBD_log.
             restaura.RelocateFiles.Add(new RelocateFile(NombreBD, archivoMDF));
@@ -168,7 +167,7 @@ namespace Alverix.Framework
         void restaurar_PercentComplete(object sender, PercentCompleteEventArgs e)
         {
             // Progreso must be set, and its Maximum must allow 100, before BaseDatos runs.
-            Progreso.Value = Convert.ToInt32(e.Percent.ToString());
+            Progreso.Value = e.Percent;
         }
 
 
