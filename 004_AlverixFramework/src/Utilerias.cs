@@ -420,17 +420,16 @@ namespace Alverix.Framework
         /// <returns>Lista de objetos</returns>
         public object[] ListaEstatus()
         {
-            // Values 1 and 2 match enumEstatus.Activo and enumEstatus.Inactivo.
             ComboboxItem item = new ComboboxItem();
             object[] lstEstatus = new object[2];
 
             item.Text = "Activo";
-            item.Value = 1;
+            item.Value = (int)enumEstatus.Activo;
             lstEstatus[0] = item;
 
             item = new ComboboxItem();
             item.Text = "Inactivo";
-            item.Value = 2;
+            item.Value = (int)enumEstatus.Inactivo;
             lstEstatus[1] = item;
 
             return lstEstatus;
@@ -790,17 +789,13 @@ namespace Alverix.Framework
         /// </summary>
         public static System.ServiceModel.BasicHttpBinding ObtieneBinding()
         {
-            System.ServiceModel.BasicHttpBinding basicHttpBinding = new System.ServiceModel.BasicHttpBinding(System.ServiceModel.BasicHttpSecurityMode.Transport);
-
-            return basicHttpBinding;
+            return new System.ServiceModel.BasicHttpBinding(System.ServiceModel.BasicHttpSecurityMode.Transport);
         }
 
         public static System.ServiceModel.EndpointAddress ObtieneEndPoint()
         {
-            System.ServiceModel.EndpointAddress ep;
             // The address is fixed in code; it is not read from configuration.
-            ep = new System.ServiceModel.EndpointAddress("https://wcf.timbrado.example/ServicioCliente/Servicio.svc");
-            return ep;
+            return new System.ServiceModel.EndpointAddress("https://wcf.timbrado.example/ServicioCliente/Servicio.svc");
         }
     }
 
