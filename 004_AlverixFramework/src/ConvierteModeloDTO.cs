@@ -15,9 +15,9 @@ namespace Alverix.Framework
             T2 objItemResultado = new T2();
             List<T2> lstObjResultado = new List<T2>();
 
-            for (int Fuente = 0; Fuente < objFuente.Count; Fuente++)
+            for (int indice = 0; indice < objFuente.Count; indice++)
             {
-                objItemFuente = objFuente[Fuente];
+                objItemFuente = objFuente[indice];
                 objItemResultado = new T2();
 
                 //Crea el arreglo de las propiedades del objeto Entidad

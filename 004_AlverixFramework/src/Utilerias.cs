@@ -60,7 +60,7 @@ namespace Alverix.Framework
         public List<Anio> ObtieneRangoAnios()
         {
             List<Anio> lstAños = new List<Anio>();
-            Anio itemAnio = new Anio();
+            Anio itemAnio;
             // Uses the local clock's year.
             int anioActual = DateTime.Now.Year;
 
