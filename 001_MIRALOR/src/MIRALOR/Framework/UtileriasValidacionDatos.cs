@@ -18,7 +18,6 @@ namespace MIRALOR.Framework
         /// <returns>true= Es un valor válido, false=No es un valor válido</returns>
         public static bool ValidaUsuario(string valor, int Minimo, int Maximo)
         {
-            string ErrorMessage = string.Empty;
             //letras  
             Regex palabra = new Regex(@"^[A-Za-z0-9_\.\-]{" + Minimo + "," + Maximo + "}$", RegexOptions.Compiled);
             // A null valor makes IsMatch throw ArgumentNullException; this method has no null
@@ -36,7 +35,6 @@ namespace MIRALOR.Framework
         /// <returns>true= Es un valor válido, false=No es un valor válido</returns>
         public static bool ValidaPassword(string valor, int Minimo, int Maximo)
         {
-            string ErrorMessage = string.Empty;
             //letras  
             Regex palabra = new Regex(@"^(?=.*\d)(?=.*[a-z])(?=.*[A-Z])(?=.*[ñÑ@_\.,;:\-!¡#\$%&/=\s]).{" + Minimo + "," + Maximo + "}$", RegexOptions.Compiled);
             return palabra.IsMatch(valor);
@@ -52,7 +50,6 @@ namespace MIRALOR.Framework
         /// <returns>true= Es un valor válido, false=No es un valor válido</returns>
         public static bool ValidaLetras(string valor, int Minimo, int Maximo)
         {
-            string ErrorMessage = string.Empty;
             //letras  
             Regex palabra = new Regex(@"^[A-Za-z]{" + Minimo + "," + Maximo + "}$", RegexOptions.Compiled);
             return palabra.IsMatch(valor);
@@ -76,7 +73,6 @@ namespace MIRALOR.Framework
             }
             else
             {
-                string ErrorMessage = string.Empty;
                 //letras  
                 Regex palabra = new Regex(@"^[A-Za-z0-9ñÑáéíóúÁÉÍÓÚ]{" + Minimo + "," + Maximo + "}$", RegexOptions.Compiled);
                 ret = palabra.IsMatch(valor);
@@ -102,7 +98,6 @@ namespace MIRALOR.Framework
             }
             else
             {
-                string ErrorMessage = string.Empty;
                 //letras  
                 Regex palabra = new Regex(@"^[A-Za-z0-9ñÑáéíóúÁÉÍÓÚ&_\.,:\-\{\}\[\]\+\*!¡¿\?#\$%'/\(\)=\s]{" + Minimo + "," + Maximo + "}$", RegexOptions.Compiled);
                 ret = palabra.IsMatch(valor);
@@ -126,7 +121,6 @@ namespace MIRALOR.Framework
             }
             else
             {
-                string ErrorMessage = string.Empty;
                 //letras  
                 Regex palabra = new Regex(@"^[A-Za-z0-9ñÑáéíóúÁÉÍÓÚ@_\.,:\-\{\}\[\]\+\*!¡¿\?#\$%'/\(\)=\s]{" + Minimo + "," + Maximo + "}$", RegexOptions.Compiled);
                 ret = palabra.IsMatch(valor);
@@ -150,7 +144,6 @@ namespace MIRALOR.Framework
             }
             else
             {
-                string ErrorMessage = string.Empty;
                 //letras  
                 Regex palabra = new Regex(@"^[A-Za-z0-9ñÑáéíóúÁÉÍÓÚ&@_\.,:\-\{\}\[\]\+\*!¡¿\?#\$%'/\(\)=\s]{" + Minimo + "," + Maximo + "}$", RegexOptions.Compiled);
                 ret = palabra.IsMatch(valor);
@@ -167,7 +160,6 @@ namespace MIRALOR.Framework
         /// <returns>true= Es un valor válido, false=No es un valor válido</returns>
         public static bool ValidaNumeros(string valor, int Minimo, int Maximo)
         {
-            string ErrorMessage = string.Empty;
             // Used by ValidaTipoArchivo with limits 1 and 2, so only one or two digit type codes
             // pass.
             Regex palabra = new Regex(@"^[0-9]{" + Minimo + "," + Maximo + "}$", RegexOptions.Compiled);
@@ -182,7 +174,6 @@ namespace MIRALOR.Framework
         /// <returns>true= Es un valor válido, false=No es un valor válido</returns>
         public static bool ValidaRFC(string valor)
         {
-            string ErrorMessage = string.Empty;
             // Three or four letters, &, or whitespace, then YYMMDD, then three alphanumerics;
             // "ABC850101XY1" passes. The day is not checked against the month, so 850231 passes.
             Regex palabra = new Regex(@"^([A-Za-z&\s]{3,4})(\d\d)(0[1-9]|1[012])(0[1-9]|[12]\d|30|31)(([a-zA-Z0-9]|[a-zA-Z]|[0-9]){3})$", RegexOptions.Compiled);
@@ -196,7 +187,6 @@ namespace MIRALOR.Framework
         /// <returns>true= Es un valor válido, false=No es un valor válido</returns>
         public static bool ValidaFecha(string valor)
         {
-            string ErrorMessage = string.Empty;
             // The whole text must be the date. The year must be four digits and start with 1 to 9,
             // for example "5/3/2014" or "05-03-2014". The day is not checked against the month, so
             // 31/2/2014 passes.
@@ -211,7 +201,6 @@ namespace MIRALOR.Framework
         /// <returns>true= Es un valor válido, false=No es un valor válido</returns>
         public static bool ValidaEmail(string valor)
         {
-            string ErrorMessage = string.Empty;
             Regex email = new Regex(@"^([0-9a-zA-Z]([-.\w]*[0-9a-zA-Z])?@([0-9a-zA-Z][-\w]*[0-9a-zA-Z]\.)+[a-zA-Z]{2,9})$", RegexOptions.Compiled);
             return email.IsMatch(valor);
         }
@@ -287,7 +276,6 @@ namespace MIRALOR.Framework
         /// <returns>true= Es un valor válido, false=No es un valor válido</returns>
         public static bool ValidaGUI(string valor)
         {
-            string ErrorMessage = string.Empty;
             Regex palabra = new Regex(@"^[a-f0-9A-F]{8}-[a-f0-9A-F]{4}-[a-f0-9A-F]{4}-[a-f0-9A-F]{4}-[a-f0-9A-F]{12}$", RegexOptions.Compiled);
             return palabra.IsMatch(valor);
         }
@@ -309,7 +297,6 @@ namespace MIRALOR.Framework
             }
             else
             {
-                string ErrorMessage = string.Empty;
                 //letras  
                 Regex palabra = new Regex(@"^[A-Za-z0-9ñÑáéíóúÁÉÍÓÚ\s]{" + Minimo + "," + Maximo + "}$", RegexOptions.Compiled);
                 ret = palabra.IsMatch(valor);
