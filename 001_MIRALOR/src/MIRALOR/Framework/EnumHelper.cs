@@ -22,23 +22,23 @@ namespace MIRALOR.Framework
             Type type = typeof(T);
             // Matches the enum member name while ignoring case with the current culture. A numeric
             // string never matches a name, so it gives an empty string.
-            string Valor = Enum.GetNames(type).Where(f => f.Equals(value, StringComparison.CurrentCultureIgnoreCase)).Select(d => d).FirstOrDefault();
+            string Valor = Enum.GetNames(type).Where(f => f.Equals(value, StringComparison.CurrentCultureIgnoreCase)).FirstOrDefault();
             if (Valor == null)
             {
                 return string.Empty;
             }
 
-            var name = type.GetField(Valor).GetCustomAttributes(typeof(DescriptionAttribute), false);
+            var atributos = type.GetField(Valor).GetCustomAttributes(typeof(DescriptionAttribute), false);
 
             // Falls back to the member name as declared in the enum, not to the value that was
             // passed in.
-            if (name.Length == 0)
+            if (atributos.Length == 0)
             {
                 return Valor;
             }
             else
             {
-                return ((DescriptionAttribute)name[0]).Description;
+                return ((DescriptionAttribute)atributos[0]).Description;
             }
         }
 
