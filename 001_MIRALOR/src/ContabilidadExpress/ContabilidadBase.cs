@@ -82,7 +82,6 @@ namespace ContabilidadExpress
             {
                 if (ValidaArchivo(NombreArchivo))
                 {
-                    Archivos archivos = new Archivos();
                     negocio.Certificado = ClavePublica;
                     negocio.LlavePrivada = ClavePrivada;
                     negocio.Contraseña = Contraseña;

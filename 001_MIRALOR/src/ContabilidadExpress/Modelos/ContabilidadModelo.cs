@@ -2,8 +2,6 @@ using MIRALOR.Framework;
 using System;
 using System.Collections.Generic;
 
-using MIRALOR.Framework;
-
 
 namespace ContabilidadExpress.Modelos
 {
