@@ -175,34 +175,34 @@ namespace ContabilidadExpress.Negocio
 
                 // CargaRegistros also builds Configuracion, which every Agregar_Excel_* call below
                 // receives, so it has to run before them.
-                var ar = CargaRegistros(TipoArchivoContabilidad);
+                var registros = CargaRegistros(TipoArchivoContabilidad);
 
-                Contabilidad c = new Contabilidad();
-                Respuesta r = new Respuesta();
+                Contabilidad contabilidad = new Contabilidad();
+                Respuesta respuesta = new Respuesta();
 
                 // An empty list covers both a sheet with no usable rows and a read error in
                 // CargaRegistros. In both cases the generic template message below replaces
                 // whatever Mensaje CargaRegistros set.
-                if (ar.Count > 0)
+                if (registros.Count > 0)
                 {
                     try
                     {
                         switch (TipoArchivoContabilidad)
                         {
                             case enumTipoArchivoContabilidad.CuentasContables:
-                                r = c.Agregar_Excel_Catalogo(Configuracion, ar);
+                                respuesta = contabilidad.Agregar_Excel_Catalogo(Configuracion, registros);
                                 break;
                             case enumTipoArchivoContabilidad.BalanzaComprobacion:
-                                r = c.Agregar_Excel_Balanzas(Configuracion, ar);
+                                respuesta = contabilidad.Agregar_Excel_Balanzas(Configuracion, registros);
                                 break;
                             case enumTipoArchivoContabilidad.Polizas:
-                                r = c.Agregar_Excel_Poliza(Configuracion, ar);
+                                respuesta = contabilidad.Agregar_Excel_Poliza(Configuracion, registros);
                                 break;
                             case enumTipoArchivoContabilidad.ReporteAuxiliarCuentas:
-                                r = c.Agregar_Excel_AuxiliarCuentas(Configuracion, ar);
+                                respuesta = contabilidad.Agregar_Excel_AuxiliarCuentas(Configuracion, registros);
                                 break;
                             case enumTipoArchivoContabilidad.ReporteAuxiliarFolios:
-                                r = c.Agregar_Excel_AuxiliarFolios(Configuracion, ar);
+                                respuesta = contabilidad.Agregar_Excel_AuxiliarFolios(Configuracion, registros);
                                 break;
                         }
 
@@ -212,50 +212,50 @@ namespace ContabilidadExpress.Negocio
 
                         // Codigo 0 is treated as success for every Respuesta returned by
                         // Contabilidad here.
-                        if (r.Codigo == 0)
+                        if (respuesta.Codigo == 0)
                         {
-                            c.CSD = Certificado;
-                            c.LlavePrivadaCSD = LlavePrivada;
-                            c.Contraseña = Contraseña;
-                            c.RFC = DatosArchivo.RFC;
+                            contabilidad.CSD = Certificado;
+                            contabilidad.LlavePrivadaCSD = LlavePrivada;
+                            contabilidad.Contraseña = Contraseña;
+                            contabilidad.RFC = DatosArchivo.RFC;
 
-                            // When no seal is requested, r still holds the successful result of
-                            // the Agregar_Excel_* call, so the XML is generated unsealed.
+                            // When no seal is requested, respuesta still holds the successful
+                            // result of the Agregar_Excel_* call, so the XML is generated unsealed.
                             if (SellarXML)
                             {
                                 // Contabilidad receives the numeric value of the enum, so the
                                 // values of enumTipoArchivoContabilidad must stay as they are.
-                                r = c.GeneraSello((int)TipoArchivoContabilidad);
+                                respuesta = contabilidad.GeneraSello((int)TipoArchivoContabilidad);
                             }
 
-                            if (r.Codigo == 0)
+                            if (respuesta.Codigo == 0)
                             {
-                                r = c.GenerarXmlConSellado((int)TipoArchivoContabilidad);
+                                respuesta = contabilidad.GenerarXmlConSellado((int)TipoArchivoContabilidad);
 
-                                if (r.Codigo == 0)
+                                if (respuesta.Codigo == 0)
                                 {
                                     valido = true;
                                     Mensaje = "Archivo generado con éxito";
                                     DatosArchivo.TipoArchivo = (int)TipoArchivoContabilidad;
                                     // The XML text is kept as UTF-8 bytes, and these same bytes
                                     // are written to disk below.
-                                    DatosArchivo.Archivo = Encoding.UTF8.GetBytes(r.XMLRespuesta);
+                                    DatosArchivo.Archivo = Encoding.UTF8.GetBytes(respuesta.XMLRespuesta);
                                 }
                                 else
                                 {
-                                    Mensaje = r.Mensaje;
+                                    Mensaje = respuesta.Mensaje;
                                 }
-                                c.Dispose();
-                                r.Dispose();
+                                contabilidad.Dispose();
+                                respuesta.Dispose();
                             }
                             else
                             {
-                                Mensaje = r.Mensaje;
+                                Mensaje = respuesta.Mensaje;
                             }
                         }
                         else
                         {
-                            Mensaje = r.Mensaje;
+                            Mensaje = respuesta.Mensaje;
                         }
 
                         // The XML is written under the official name plus an hour-minute-second
