@@ -488,8 +488,8 @@ namespace ContabilidadExpress.Negocio
                     {
                         object[] item = new object[2];
 
-                        object[] poliza = new object[2];
-                        object[] poliza2 = new object[6];
+                        object[] transaccion = new object[2];
+                        object[] hijos = new object[6];
 
 
                         string[] detallepoliza = new string[3];
@@ -519,13 +519,13 @@ namespace ContabilidadExpress.Negocio
                         string[] dp = new string[7];
                         string numerocuenta = string.Empty;
 
-                        List<object> polizadetalle = new List<object>();
+                        List<object> transacciones = new List<object>();
 
                         for (int w = 0; w < dsdetalle.Length; w++)
                         {
 
-                            poliza = new object[2];
-                            poliza2 = new object[6];
+                            transaccion = new object[2];
+                            hijos = new object[6];
 
                             dp = new string[7];
 
@@ -542,34 +542,34 @@ namespace ContabilidadExpress.Negocio
                                 dp[6] = dsdetalle[w][6].ToString();
 
                                 numerocuenta = dp[2].Replace("'", "''");
-                                poliza[0] = dp;
+                                transaccion[0] = dp;
 
-                                List<object> children = new List<object>();
+                                List<object> renglones = new List<object>();
 
-                                string[] cheque = new string[11];
-                                DataRow[] drcheques = dtcheques.Select("[Número Póliza] ='" + numeropoliza + "' and [Número Cuenta] ='" + numerocuenta + "'");
+                                string[] renglon = new string[11];
+                                DataRow[] drhijos = dtcheques.Select("[Número Póliza] ='" + numeropoliza + "' and [Número Cuenta] ='" + numerocuenta + "'");
 
-                                for (int c = 0; c < drcheques.Length; c++)
+                                for (int c = 0; c < drhijos.Length; c++)
                                 {
-                                    cheque = new string[11];
+                                    renglon = new string[11];
                                     try
                                     {
                                         // Columns 1 to 3 of each child sheet are not copied; the
                                         // payload starts at column 4. Bank columns go through
                                         // ObtieneCodigoBancoCadena and dates through
                                         // ObtieneCadenaFechaFormatoUSA.
-                                        cheque[0] = drcheques[c][0].ToString();
-                                        cheque[1] = drcheques[c][4].ToString();
-                                        cheque[2] = Utilerias.ObtieneCodigoBancoCadena(drcheques[c][5].ToString());
-                                        cheque[3] = drcheques[c][6].ToString();
-                                        cheque[4] = drcheques[c][7].ToString();
-                                        cheque[5] = Utilerias.ObtieneCadenaFechaFormatoUSA(drcheques[c][8].ToString());
-                                        cheque[6] = drcheques[c][9].ToString();
-                                        cheque[7] = drcheques[c][10].ToString();
-                                        cheque[8] = drcheques[c][11].ToString();
-                                        cheque[9] = drcheques[c][12].ToString();
-                                        cheque[10] = drcheques[c][13].ToString();
-                                        children.Add(cheque);
+                                        renglon[0] = drhijos[c][0].ToString();
+                                        renglon[1] = drhijos[c][4].ToString();
+                                        renglon[2] = Utilerias.ObtieneCodigoBancoCadena(drhijos[c][5].ToString());
+                                        renglon[3] = drhijos[c][6].ToString();
+                                        renglon[4] = drhijos[c][7].ToString();
+                                        renglon[5] = Utilerias.ObtieneCadenaFechaFormatoUSA(drhijos[c][8].ToString());
+                                        renglon[6] = drhijos[c][9].ToString();
+                                        renglon[7] = drhijos[c][10].ToString();
+                                        renglon[8] = drhijos[c][11].ToString();
+                                        renglon[9] = drhijos[c][12].ToString();
+                                        renglon[10] = drhijos[c][13].ToString();
+                                        renglones.Add(renglon);
                                     }
                                     catch (Exception)
                                     {
@@ -581,33 +581,33 @@ namespace ContabilidadExpress.Negocio
                                     }
                                 }
 
-                                poliza2[0] = children;
-                                children = new List<object>();
+                                hijos[0] = renglones;
+                                renglones = new List<object>();
 
-                                cheque = new string[13];
-                                drcheques = dttransferencias.Select("[Número Póliza] ='" + numeropoliza + "' and [Número Cuenta] ='" + numerocuenta + "'");
+                                renglon = new string[13];
+                                drhijos = dttransferencias.Select("[Número Póliza] ='" + numeropoliza + "' and [Número Cuenta] ='" + numerocuenta + "'");
 
-                                for (int x = 0; x < drcheques.Length; x++)
+                                for (int x = 0; x < drhijos.Length; x++)
                                 {
-                                    cheque = new string[13];
+                                    renglon = new string[13];
                                     try
                                     {
-                                        cheque[0] = drcheques[x][0].ToString();
-                                        cheque[1] = drcheques[x][4].ToString();
-                                        cheque[2] = Utilerias.ObtieneCodigoBancoCadena(drcheques[x][5].ToString());
-                                        cheque[3] = drcheques[x][6].ToString();
-                                        cheque[4] = drcheques[x][7].ToString();
+                                        renglon[0] = drhijos[x][0].ToString();
+                                        renglon[1] = drhijos[x][4].ToString();
+                                        renglon[2] = Utilerias.ObtieneCodigoBancoCadena(drhijos[x][5].ToString());
+                                        renglon[3] = drhijos[x][6].ToString();
+                                        renglon[4] = drhijos[x][7].ToString();
                                         // Column 8 is also passed through
                                         // ObtieneCodigoBancoCadena, like column 5.
-                                        cheque[5] = Utilerias.ObtieneCodigoBancoCadena(drcheques[x][8].ToString());
-                                        cheque[6] = drcheques[x][9].ToString();
-                                        cheque[7] = Utilerias.ObtieneCadenaFechaFormatoUSA(drcheques[x][10].ToString());
-                                        cheque[8] = drcheques[x][11].ToString();
-                                        cheque[9] = drcheques[x][12].ToString();
-                                        cheque[10] = drcheques[x][13].ToString();
-                                        cheque[11] = drcheques[x][14].ToString();
-                                        cheque[12] = drcheques[x][15].ToString();
-                                        children.Add(cheque);
+                                        renglon[5] = Utilerias.ObtieneCodigoBancoCadena(drhijos[x][8].ToString());
+                                        renglon[6] = drhijos[x][9].ToString();
+                                        renglon[7] = Utilerias.ObtieneCadenaFechaFormatoUSA(drhijos[x][10].ToString());
+                                        renglon[8] = drhijos[x][11].ToString();
+                                        renglon[9] = drhijos[x][12].ToString();
+                                        renglon[10] = drhijos[x][13].ToString();
+                                        renglon[11] = drhijos[x][14].ToString();
+                                        renglon[12] = drhijos[x][15].ToString();
+                                        renglones.Add(renglon);
                                     }
                                     catch (Exception)
                                     {
@@ -617,27 +617,27 @@ namespace ContabilidadExpress.Negocio
                                     }
                                 }
 
-                                poliza2[1] = children;
-                                children = new List<object>();
+                                hijos[1] = renglones;
+                                renglones = new List<object>();
 
 
-                                cheque = new string[8];
-                                drcheques = dtotrometodo.Select("[Número Póliza] ='" + numeropoliza + "' and [Número Cuenta] ='" + numerocuenta + "'");
+                                renglon = new string[8];
+                                drhijos = dtotrometodo.Select("[Número Póliza] ='" + numeropoliza + "' and [Número Cuenta] ='" + numerocuenta + "'");
 
-                                for (int z = 0; z < drcheques.Length; z++)
+                                for (int z = 0; z < drhijos.Length; z++)
                                 {
-                                    cheque = new string[8];
+                                    renglon = new string[8];
                                     try
                                     {
-                                        cheque[0] = drcheques[z][0].ToString();
-                                        cheque[1] = Utilerias.ObtieneCodigoMetodoPagoCadena(drcheques[z][4].ToString());
-                                        cheque[2] = Utilerias.ObtieneCadenaFechaFormatoUSA(drcheques[z][5].ToString());
-                                        cheque[3] = drcheques[z][6].ToString();
-                                        cheque[4] = drcheques[z][7].ToString();
-                                        cheque[5] = drcheques[z][8].ToString();
-                                        cheque[6] = drcheques[z][9].ToString();
-                                        cheque[7] = drcheques[z][10].ToString();
-                                        children.Add(cheque);
+                                        renglon[0] = drhijos[z][0].ToString();
+                                        renglon[1] = Utilerias.ObtieneCodigoMetodoPagoCadena(drhijos[z][4].ToString());
+                                        renglon[2] = Utilerias.ObtieneCadenaFechaFormatoUSA(drhijos[z][5].ToString());
+                                        renglon[3] = drhijos[z][6].ToString();
+                                        renglon[4] = drhijos[z][7].ToString();
+                                        renglon[5] = drhijos[z][8].ToString();
+                                        renglon[6] = drhijos[z][9].ToString();
+                                        renglon[7] = drhijos[z][10].ToString();
+                                        renglones.Add(renglon);
                                     }
                                     catch (Exception)
                                     {
@@ -647,24 +647,24 @@ namespace ContabilidadExpress.Negocio
                                     }
                                 }
 
-                                poliza2[2] = children;
-                                children = new List<object>();
+                                hijos[2] = renglones;
+                                renglones = new List<object>();
 
-                                cheque = new string[6];
-                                drcheques = dtcomprobantes.Select("[Número Póliza] ='" + numeropoliza + "' and [Número Cuenta] ='" + numerocuenta + "'");
+                                renglon = new string[6];
+                                drhijos = dtcomprobantes.Select("[Número Póliza] ='" + numeropoliza + "' and [Número Cuenta] ='" + numerocuenta + "'");
 
-                                for (int m = 0; m < drcheques.Length; m++)
+                                for (int m = 0; m < drhijos.Length; m++)
                                 {
-                                    cheque = new string[6];
+                                    renglon = new string[6];
                                     try
                                     {
-                                        cheque[0] = drcheques[m][0].ToString();
-                                        cheque[1] = drcheques[m][4].ToString();
-                                        cheque[2] = drcheques[m][5].ToString();
-                                        cheque[3] = drcheques[m][6].ToString();
-                                        cheque[4] = drcheques[m][7].ToString();
-                                        cheque[5] = drcheques[m][8].ToString();
-                                        children.Add(cheque);
+                                        renglon[0] = drhijos[m][0].ToString();
+                                        renglon[1] = drhijos[m][4].ToString();
+                                        renglon[2] = drhijos[m][5].ToString();
+                                        renglon[3] = drhijos[m][6].ToString();
+                                        renglon[4] = drhijos[m][7].ToString();
+                                        renglon[5] = drhijos[m][8].ToString();
+                                        renglones.Add(renglon);
                                     }
                                     catch (Exception)
                                     {
@@ -674,25 +674,25 @@ namespace ContabilidadExpress.Negocio
                                     }
                                 }
 
-                                poliza2[3] = children;
-                                children = new List<object>();
+                                hijos[3] = renglones;
+                                renglones = new List<object>();
 
-                                cheque = new string[7];
-                                drcheques = dtotroscomprobantes.Select("[Número Póliza] ='" + numeropoliza + "' and [Número Cuenta] ='" + numerocuenta + "'");
+                                renglon = new string[7];
+                                drhijos = dtotroscomprobantes.Select("[Número Póliza] ='" + numeropoliza + "' and [Número Cuenta] ='" + numerocuenta + "'");
 
-                                for (int n = 0; n < drcheques.Length; n++)
+                                for (int n = 0; n < drhijos.Length; n++)
                                 {
-                                    cheque = new string[7];
+                                    renglon = new string[7];
                                     try
                                     {
-                                        cheque[0] = drcheques[n][0].ToString();
-                                        cheque[1] = drcheques[n][4].ToString();
-                                        cheque[2] = drcheques[n][5].ToString();
-                                        cheque[3] = drcheques[n][6].ToString();
-                                        cheque[4] = drcheques[n][7].ToString();
-                                        cheque[5] = drcheques[n][8].ToString();
-                                        cheque[6] = drcheques[n][9].ToString();
-                                        children.Add(cheque);
+                                        renglon[0] = drhijos[n][0].ToString();
+                                        renglon[1] = drhijos[n][4].ToString();
+                                        renglon[2] = drhijos[n][5].ToString();
+                                        renglon[3] = drhijos[n][6].ToString();
+                                        renglon[4] = drhijos[n][7].ToString();
+                                        renglon[5] = drhijos[n][8].ToString();
+                                        renglon[6] = drhijos[n][9].ToString();
+                                        renglones.Add(renglon);
                                     }
                                     catch (Exception)
                                     {
@@ -703,24 +703,24 @@ namespace ContabilidadExpress.Negocio
                                 }
 
 
-                                poliza2[4] = children;
-                                children = new List<object>();
+                                hijos[4] = renglones;
+                                renglones = new List<object>();
 
-                                cheque = new string[6];
-                                drcheques = dtcomprobantesextranjeros.Select("[Número Póliza] ='" + numeropoliza + "' and [Número Cuenta] ='" + numerocuenta + "'");
+                                renglon = new string[6];
+                                drhijos = dtcomprobantesextranjeros.Select("[Número Póliza] ='" + numeropoliza + "' and [Número Cuenta] ='" + numerocuenta + "'");
 
-                                for (int l = 0; l < drcheques.Length; l++)
+                                for (int l = 0; l < drhijos.Length; l++)
                                 {
-                                    cheque = new string[6];
+                                    renglon = new string[6];
                                     try
                                     {
-                                        cheque[0] = drcheques[l][0].ToString();
-                                        cheque[1] = drcheques[l][4].ToString();
-                                        cheque[2] = drcheques[l][5].ToString();
-                                        cheque[3] = drcheques[l][6].ToString();
-                                        cheque[4] = drcheques[l][7].ToString();
-                                        cheque[5] = drcheques[l][8].ToString();
-                                        children.Add(cheque);
+                                        renglon[0] = drhijos[l][0].ToString();
+                                        renglon[1] = drhijos[l][4].ToString();
+                                        renglon[2] = drhijos[l][5].ToString();
+                                        renglon[3] = drhijos[l][6].ToString();
+                                        renglon[4] = drhijos[l][7].ToString();
+                                        renglon[5] = drhijos[l][8].ToString();
+                                        renglones.Add(renglon);
                                     }
                                     catch (Exception)
                                     {
@@ -730,11 +730,11 @@ namespace ContabilidadExpress.Negocio
                                     }
                                 }
 
-                                poliza2[5] = children;
+                                hijos[5] = renglones;
 
-                                poliza[1] = poliza2;
+                                transaccion[1] = hijos;
 
-                                polizadetalle.Add(poliza);
+                                transacciones.Add(transaccion);
                             }
                             catch (Exception)
                             {
@@ -747,13 +747,13 @@ namespace ContabilidadExpress.Negocio
 
                         // A policy with no transaction lines is still added, with an empty line
                         // list.
-                        item[1] = polizadetalle;
+                        item[1] = transacciones;
 
                         registros.Add(item);
 
                         item = null;
-                        poliza = null;
-                        poliza2 = null;
+                        transaccion = null;
+                        hijos = null;
 
                         detallepoliza = null;
                         numeropoliza = null;
@@ -798,24 +798,22 @@ namespace ContabilidadExpress.Negocio
                     if (dt.Rows[p][0] != null && dt.Rows[p][1] != null && dt.Rows[p][2] != null && dt.Rows[p][3] != null)
                     {
                         object[] item = new object[2];
-                        object[] poliza = new object[1];
+                        object[] hijos = new object[1];
 
-                        string[] detallepoliza = new string[4];
-                        // This holds the column 0 value, and detail rows are matched on [Número
-                        // Cuenta].
-                        string numeropoliza = dt.Rows[p][0].ToString().Replace("'", "''");
-                        detallepoliza[0] = dt.Rows[p][0].ToString();
-                        detallepoliza[1] = dt.Rows[p][1].ToString();
-                        detallepoliza[2] = dt.Rows[p][2].ToString();
-                        detallepoliza[3] = dt.Rows[p][3].ToString();
+                        string[] detallecuenta = new string[4];
+                        string numerocuenta = dt.Rows[p][0].ToString().Replace("'", "''");
+                        detallecuenta[0] = dt.Rows[p][0].ToString();
+                        detallecuenta[1] = dt.Rows[p][1].ToString();
+                        detallecuenta[2] = dt.Rows[p][2].ToString();
+                        detallecuenta[3] = dt.Rows[p][3].ToString();
 
-                        item[0] = detallepoliza;
+                        item[0] = detallecuenta;
 
-                        DataRow[] dsdetalle = dtdetallecuenta.Select("[Número Cuenta] ='" + numeropoliza + "'");
+                        DataRow[] dsdetalle = dtdetallecuenta.Select("[Número Cuenta] ='" + numerocuenta + "'");
 
                         string[] dp = new string[7];
 
-                        List<object> polizadetalle = new List<object>();
+                        List<object> detalles = new List<object>();
 
                         for (int w = 0; w < dsdetalle.Length; w++)
                         {
@@ -827,7 +825,7 @@ namespace ContabilidadExpress.Negocio
                                 dp[2] = Utilerias.ObtieneCadenaFechaFormatoUSA(dsdetalle[w][4].ToString());
                                 dp[3] = dsdetalle[w][5].ToString();
                                 dp[4] = dsdetalle[w][6].ToString();
-                                polizadetalle.Add(dp);
+                                detalles.Add(dp);
                             }
                             catch (Exception)
                             {
@@ -837,16 +835,16 @@ namespace ContabilidadExpress.Negocio
                             }
                         }
 
-                        poliza[0] = polizadetalle;
-                        item[1] = poliza;
+                        hijos[0] = detalles;
+                        item[1] = hijos;
 
                         registros.Add(item);
 
                         item = null;
-                        poliza = null;
+                        hijos = null;
 
-                        detallepoliza = null;
-                        numeropoliza = null;
+                        detallecuenta = null;
+                        numerocuenta = null;
 
                         dsdetalle = null;
 
@@ -886,7 +884,7 @@ namespace ContabilidadExpress.Negocio
                     {
                         object[] item = new object[2];
 
-                        object[] poliza = new object[3];
+                        object[] hijos = new object[3];
 
                         string[] detallepoliza = new string[2];
                         string numeropoliza = dtfoliospolizas.Rows[p][0].ToString().Replace("'", "''");
@@ -931,7 +929,7 @@ namespace ContabilidadExpress.Negocio
                                 return registros;
                             }
                         }
-                        poliza[0] = comprobantes;
+                        hijos[0] = comprobantes;
 
 
                         DataRow[] dtoc = dtotroscomprobantes.Select("[Número Póliza] ='" + numeropoliza + "'");
@@ -959,7 +957,7 @@ namespace ContabilidadExpress.Negocio
                             }
                         }
 
-                        poliza[1] = comprobantes;
+                        hijos[1] = comprobantes;
 
                         DataRow[] dtce = dtcomprobantesextranjeros.Select("[Número Póliza] ='" + numeropoliza + "'");
                         comprobantes = new List<object>();
@@ -985,13 +983,13 @@ namespace ContabilidadExpress.Negocio
                             }
                         }
 
-                        poliza[2] = comprobantes;
-                        item[1] = poliza;
+                        hijos[2] = comprobantes;
+                        item[1] = hijos;
 
                         registros.Add(item);
 
                         item = null;
-                        poliza = null;
+                        hijos = null;
                         detallepoliza = null;
                         numeropoliza = null;
                         dtcomp = null;
