@@ -145,16 +145,16 @@ namespace ContabilidadExpress
                 ValidoTipoArchivo = UtileriasValidacionDatos.ValidaNumeros(TipoArchivo.Trim(), 1, 2);
                 if (ValidoTipoArchivo)
                 {
-                    enumTipoArchivoContabilidad[] enumTipoArchivo = (enumTipoArchivoContabilidad[])Enum.GetValues(typeof(enumTipoArchivoContabilidad));
+                    enumTipoArchivoContabilidad[] tipos = (enumTipoArchivoContabilidad[])Enum.GetValues(typeof(enumTipoArchivoContabilidad));
                     // The flag is reset so the result is true only when the number matches a
                     // declared enum value. For example, "3" passes only if an
                     // enumTipoArchivoContabilidad member equals 3.
                     ValidoTipoArchivo = false;
-                    for (int i = 0; i < enumTipoArchivo.Length; i++)
+                    for (int i = 0; i < tipos.Length; i++)
                     {
-                        if ((int)enumTipoArchivo[i] == Convert.ToInt32(TipoArchivo.Trim()))
+                        if ((int)tipos[i] == Convert.ToInt32(TipoArchivo.Trim()))
                         {
-                            TipoArchivoContabilidad = enumTipoArchivo[i];
+                            TipoArchivoContabilidad = tipos[i];
                             ValidoTipoArchivo = true;
                             break;
                         }
